@@ -1,0 +1,4 @@
+public class BodyParts
+{
+	public float MorphTarget;
+}

@@ -1,0 +1,4 @@
+public class Cars
+{
+	public float Camber;
+}

@@ -1,0 +1,7 @@
+public static class Data
+{
+	public static class GameSave
+	{
+		public static int Money;
+	}
+}

@@ -1,0 +1,4 @@
+public class DriveParts
+{
+	public float Grip;
+}

@@ -1,0 +1,4 @@
+public class EngineParts
+{
+	public float Power;
+}

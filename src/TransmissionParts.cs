@@ -1,0 +1,4 @@
+public class TransmissionParts
+{
+	public float GearRatio;
+}
