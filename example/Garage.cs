@@ -1,4 +1,3 @@
-// The start: does Unity's part and the garage's part.
 using System;
 using System.Reflection;
 using UnityEngine;
@@ -9,7 +8,6 @@ public static class Garage
 	public static ModMenu Open(int valuetype)
 	{
 		Core core = new Core { MoneyText = new Text(), warningmessagebox = new WarningMessageBox { Message = new Text() } };
-		core.warningmessagebox.gameObject.SetActive(false);
 		core.UpdateMoney();
 		Core.BuySound = new AudioSource();
 		ModMenu menu = new ModMenu { PartValue = new Text(), ValueSlider = new Slider(),
@@ -36,7 +34,7 @@ public static class Garage
 		FieldInfo field = menu.fieldInfo;
 		SkinnedMeshRenderer body = menu.BodySkinnedMesh;
 		Transform left = menu.WheelCamber1, right = menu.WheelCamber2;
-		void Show() => Console.WriteLine($"{menu.PartValue.text}; {field.Name} {field.GetValue(part)}; dent {body.GetBlendShapeWeight(0)}; wheels {left.rotation.z} {right.rotation.z}; money {menu.core.MoneyText.text}; open {menu.gameObject.activeSelf}; {menu.core.warningmessagebox.Message.text}");
+		void Show() => Console.WriteLine($"{menu.PartValue.text}; {field.Name} {field.GetValue(part)}; dent {body.GetBlendShapeWeight(0)}; wheels {left.eulerAngles.z} {right.eulerAngles.z}; money {menu.core.MoneyText.text}; open {menu.gameObject.activeSelf}; {menu.core.warningmessagebox.Message.text}");
 		menu.ValueSlider.value = float.Parse(args[1]);
 		Show();
 		(args[2] == "accept" ? menu.Accept : menu.Cancel).onClick.Invoke();

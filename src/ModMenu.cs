@@ -55,9 +55,9 @@ public class ModMenu : MonoBehaviour
 		}
 		if (valuetype == 4 && WheelCamber1 != null && WheelCamber2 != null) { //Camber
 			Debug.Log ("Cambers being set on value change");
-			WheelCamber1.rotation = Quaternion.Euler (WheelCamber1.rotation.x, WheelCamber1.rotation.y, ValueSet);
+			WheelCamber1.rotation = Quaternion.Euler (WheelCamber1.eulerAngles.x, WheelCamber1.eulerAngles.y, ValueSet);
 			// The right wheel takes the negated angle so both wheels tilt mirrored.
-			WheelCamber2.rotation = Quaternion.Euler (WheelCamber1.rotation.x, WheelCamber1.rotation.y, -ValueSet);
+			WheelCamber2.rotation = Quaternion.Euler (WheelCamber2.eulerAngles.x, WheelCamber2.eulerAngles.y, -ValueSet);
 		}
 	}
 
@@ -67,6 +67,10 @@ public class ModMenu : MonoBehaviour
 		if (Data.GameSave.Money < 55)
 		{
 			core.warningmessagebox.WarningMessage("You don't have enough money!");
+			return;
+		}
+		if (fieldInfo == null) {
+			Debug.Log ("field info is null");
 			return;
 		}
 		// Money is taken before any field is written. valuetype then picks the object fieldInfo
@@ -93,10 +97,6 @@ public class ModMenu : MonoBehaviour
 		}
 		if (valuetype == 4)
 		{ //Camber
-			if (fieldInfo == null) {
-				Debug.Log ("field info is null");
-				return;
-			}
 			fieldInfo.SetValue (car, ValueSet); //Only Cars have camber, set it and finish
 		}
 		ClearPartsRef ();
@@ -105,14 +105,14 @@ public class ModMenu : MonoBehaviour
 
 	public void cancel(){
 		// Slider previews changed the live mesh and wheels, so these put back the stored values.
-		if (valuetype == 3) {
+		if (valuetype == 3 && BodySkinnedMesh != null) {
 			//Set the blendshape back
 			BodySkinnedMesh.SetBlendShapeWeight (0, bodyPart.MorphTarget);
 		}
 
 		if (valuetype == 4) { //Camber again
-			WheelCamber1.rotation = Quaternion.Euler (WheelCamber1.rotation.x, WheelCamber1.rotation.y, OriginalCamber);
-			WheelCamber2.rotation = Quaternion.Euler (WheelCamber1.rotation.x, WheelCamber1.rotation.y, -OriginalCamber);
+			WheelCamber1.rotation = Quaternion.Euler (WheelCamber1.eulerAngles.x, WheelCamber1.eulerAngles.y, OriginalCamber);
+			WheelCamber2.rotation = Quaternion.Euler (WheelCamber2.eulerAngles.x, WheelCamber2.eulerAngles.y, -OriginalCamber);
 		}
 		// Restoring must come before this, since it nulls the mesh, part and wheel references used
 		// above.
